@@ -28,6 +28,7 @@ public static class Program
         _ = SerialManage.Decport.IsOpen;
         Host.SceneBuilder = Scenes.Build;
         Host.Start("Title");
+        Frames(1);
     }
 
     /// <summary>Runs one command: wait, press, release, tap, click, touch, leave, seed or show.</summary>

@@ -27,8 +27,10 @@ namespace UnityEngine
 
         public static void Frame() => Engine.Frame();
 
+        /// <summary>Holds or lets go of a button, or of a key named as its KeyCode ("b" is B).</summary>
         public static void Hold(string name, bool down)
         {
+            if (Enum.TryParse<KeyCode>(name, true, out var key)) name = key.ToString();
             if (down) Input.held.Add(name);
             else Input.held.Remove(name);
         }
