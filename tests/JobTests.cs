@@ -172,10 +172,10 @@ public class JobTests
     public void Job12_Hit_sends_9_once_per_ball_to_the_board_and_pulses_the_switch_box()
     {
         using var board = new Board();
-        var output = board.Play("click 1P_Button SceneLoad", "wait 1", "touch bat", "leave bat", "wait 1", "touch bat", "wait 1");
+        var output = board.Play("click 1P_Button SceneLoad", "wait 1", "touch bat", "leave bat", "tap Switch", "wait 1.5", "touch bat", "wait 1");
         Assert.Equal("9", board.Received());
-        var pulses = output.Split('\n').Where(line => line.StartsWith("switchbox")).ToArray();
-        Assert.Equal(new[] { "switchbox on", "switchbox off", "switchbox on", "switchbox off" }, pulses.Take(4));
+        var pulses = output.Split('\n').Where(line => line.StartsWith("switchbox"));
+        Assert.Equal(Enumerable.Repeat(new[] { "switchbox on", "switchbox off" }, 4).SelectMany(pair => pair), pulses);
         Assert.Contains("sound bat_se", output);
     }
 
