@@ -26,7 +26,7 @@ namespace UnityEngine
 
     public class Collision
     {
-        public Collision(GameObject other) => gameObject = other;
+        internal Collision(GameObject other) => gameObject = other;
 
         public GameObject gameObject { get; }
     }

@@ -38,6 +38,7 @@ namespace UnityEngine
         /// <summary>The ball starts (or ends) contact with the object.</summary>
         public static void Touch(GameObject ball, GameObject other, bool touching)
         {
+            if (ball == null || other == null) return;
             var contact = Engine.contacts.FirstOrDefault(c => c.ball == ball && c.other == other);
             if (touching && contact == null) Engine.contacts.Add(new Engine.Contact { ball = ball, other = other });
             if (!touching && contact != null) contact.leaving = true;
