@@ -51,7 +51,7 @@ namespace UnityEngine
             return go;
         }
 
-        public static GameObject FindWithTag(string tag) => Engine.objects.FirstOrDefault(o => o.tag == tag && o.activeInHierarchy && !o.destroyed);
+        public static GameObject FindWithTag(string tag) => Engine.Active.FirstOrDefault(o => o.tag == tag);
 
         public static GameObject[] Objects => Engine.objects.ToArray();
 

@@ -86,7 +86,7 @@ namespace UnityEngine
         public static GameObject Find(string name)
         {
             var parts = name.Split('/');
-            return Engine.objects.FirstOrDefault(o => !o.destroyed && o.activeInHierarchy && PathEndsWith(o.transform, parts));
+            return Engine.Active.FirstOrDefault(o => PathEndsWith(o.transform, parts));
         }
 
         static bool PathEndsWith(Transform t, string[] parts)
