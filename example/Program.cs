@@ -85,13 +85,14 @@ public static class Program
     }
 
     /// <summary>Stands in for the bat's hinge joint: while the bat moves and the pivot is free,
-    /// the pivot turns about y.</summary>
+    /// the pivot turns about y; a held (kinematic) pivot holds the bat still.</summary>
     static void Hinge()
     {
         var bat = GameObject.Find("bat");
         var ziku = GameObject.Find("ziku");
         if (bat == null || ziku == null) return;
-        if (bat.GetComponent<Rigidbody>().velocity == Vector3.zero || ziku.GetComponent<Rigidbody>().isKinematic) return;
+        if (ziku.GetComponent<Rigidbody>().isKinematic) bat.GetComponent<Rigidbody>().velocity = Vector3.zero;
+        if (bat.GetComponent<Rigidbody>().velocity == Vector3.zero) return;
         var angles = ziku.transform.eulerAngles;
         ziku.transform.eulerAngles = new Vector3(angles.x, angles.y + HingeRate, angles.z);
     }

@@ -95,7 +95,12 @@ public class JobTests
         Assert.Contains("sound swing", Game.Run("wait 0.3", "tap Switch"));
 
         Assert.Contains("sound swing", Game.Play("click Practice_Button PracticeScene", "wait 0.5", "tap Switch"));
-        Assert.Contains("sound swing", Game.Run("wait 2.5", "tap Switch"));
+        ziku = GameObject.Find("ziku").transform;
+        Game.Run("wait 1.2");
+        Assert.Equal(130, ziku.eulerAngles.y);
+        Game.Run("wait 1");
+        Assert.Equal(130, ziku.eulerAngles.y);
+        Assert.Contains("sound swing", Game.Run("wait 0.3", "tap Switch"));
     }
 
     [Fact]
