@@ -85,16 +85,18 @@ public static class Program
     }
 
     /// <summary>Stands in for the bat's hinge joint: while the bat moves and the pivot is free,
-    /// the pivot turns about y; a held (kinematic) pivot holds the bat still.</summary>
+    /// the pivot turns about y the way the bat is pushed along x; a held (kinematic) pivot holds
+    /// the bat still.</summary>
     static void Hinge()
     {
         var bat = GameObject.Find("bat");
         var ziku = GameObject.Find("ziku");
         if (bat == null || ziku == null) return;
         if (ziku.GetComponent<Rigidbody>().isKinematic) bat.GetComponent<Rigidbody>().velocity = Vector3.zero;
-        if (bat.GetComponent<Rigidbody>().velocity == Vector3.zero) return;
+        var velocity = bat.GetComponent<Rigidbody>().velocity;
+        if (velocity == Vector3.zero) return;
         var angles = ziku.transform.eulerAngles;
-        ziku.transform.eulerAngles = new Vector3(angles.x, angles.y + HingeRate, angles.z);
+        ziku.transform.eulerAngles = new Vector3(angles.x, angles.y + HingeRate * Math.Sign(velocity.x), angles.z);
     }
 
     /// <summary>A UI button's click: calls the method on the components of the button's target.</summary>

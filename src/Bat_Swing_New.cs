@@ -94,9 +94,8 @@ public class Bat_Swing_New : MonoBehaviour {
 			// The collider stays off while the bat returns, so the return cannot hit the ball
 			// again.
 			GetComponent<CapsuleCollider>().enabled = false;
-			// The return push uses the same vector as the swing; the reverse motion has to come
-			// from elsewhere.
-			rb.AddForce(cyd_vec3 * cyd,ForceMode.Impulse);
+			// The return push is the pull-back vector turned round by nega.
+			rb.AddForce(cyd_vec3 * cyd * nega,ForceMode.Impulse);
 			launch = 3;
 			Swing_Cool_Time.on = true;
 		}

@@ -30,7 +30,7 @@ int datetime;
         }
         else if (14 < datetime && datetime <= 16)
         {
-            transform.Rotate(25.224f,74.208f,-63.747f);
+            transform.Rotate(25.224f,-74.208f,-63.747f);
         }
         else if (16 < datetime && datetime <= 18)
         {

@@ -45,7 +45,7 @@ public class Swing_Cool_Time : MonoBehaviour {
                     }
                 }
                 if(Allmanege.attack==1){
-                    if(Input.GetKeyUp(KeyCode.Space)){
+                    if(Input.GetButtonUp("GamePad2")){
                     _slider.value = 0;
                     }
                 }

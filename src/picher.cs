@@ -124,7 +124,7 @@ public class picher : MonoBehaviour{
        
         // Three seconds after the Judge stamp, the ball counts as a single worth 100, and ballrp
         // ends the ball.
-        if((int)road_time-err_time>=3.0f && col_cnt==2){
+        if(road_time-err_time>=3.0f && col_cnt==2){
              GetComponent<AudioSource>().PlayOneShot(hitse);
             hit_screen.Hitsee(1);
             Allmanege.addhitcnt(1);

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
@@ -89,7 +90,11 @@ public class JobTests
         Game.Run("release Switch");
         Assert.Equal(0, Game.Get<Slider>("Swing_Gage").value);
         Assert.Equal(White, Game.Get<Image>("Switch_Visualizer").color.ToString());
-        Game.Run("wait 0.8");
+        for (int frame = 0; frame < 24; frame++)
+        {
+            Game.Run("wait 0.02");
+            Assert.InRange(ziku.eulerAngles.y, 130, 230);
+        }
         Assert.Equal(130, ziku.eulerAngles.y);
         Assert.DoesNotContain("sound swing", Game.Run("tap Switch"));
         Assert.Contains("sound swing", Game.Run("wait 0.3", "tap Switch"));
@@ -206,6 +211,10 @@ public class JobTests
         Game.Run("wait 1.5");
         Assert.False(Game.Shown("Change_Text"));
         Assert.Equal("Field F: 0", Game.Text("Field_F"));
+        Game.Run("press GamePad2");
+        Assert.Equal(2, Game.Get<Slider>("Swing_Gage").value);
+        Game.Run("release GamePad2");
+        Assert.Equal(0, Game.Get<Slider>("Swing_Gage").value);
     }
 
     [Fact]
@@ -262,6 +271,20 @@ public class JobTests
     {
         Game.Play("click 1P_Button SceneLoad", "wait 0.1");
         Assert.NotEqual(Vector3.zero, GameObject.Find("Directional Light").transform.eulerAngles);
+        // A zone whose local hour is 15 turns the light back, as the hours around it do.
+        var zone = Environment.GetEnvironmentVariable("TZ");
+        Environment.SetEnvironmentVariable("TZ", $"Etc/GMT{-((15 - DateTime.UtcNow.Hour + 36) % 24 - 12):+0;-0}");
+        TimeZoneInfo.ClearCachedData();
+        try
+        {
+            Game.Play("click 1P_Button SceneLoad", "wait 0.1");
+            Assert.Equal(360 - 74.208f, GameObject.Find("Directional Light").transform.eulerAngles.y, 0.01f);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
     }
 
     [Fact]
